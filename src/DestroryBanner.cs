@@ -17,5 +17,6 @@ public class DestroryBanner : MonoBehaviour {
 	IEnumerator Destory_banner()
 	{
 		yield return new WaitForSeconds(10f);
+		Destroy(gameObject);
 	}
 }
