@@ -7,14 +7,14 @@ public class DestroryBanner : MonoBehaviour {
 	void Start () {
 		// Runs once on the first enable; the coroutine stops if this object is deactivated or
 		// destroyed.
-		StartCoroutine (Destory_banner());
+		StartCoroutine (Destroy_banner());
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	}
-	IEnumerator Destory_banner()
+	IEnumerator Destroy_banner()
 	{
 		yield return new WaitForSeconds(10f);
 		Destroy(gameObject);
